@@ -6,7 +6,7 @@ public class RiverRefraction : MonoBehaviour
 {
 	public Texture2D tex;
 	public Texture2D fallback;
-	private Vector2 matrice= new Vector2( 0, 0 );
+	private Vector2 offset= new Vector2( 0, 0 );
 	[Range(1,8)]
 	public int quality=1;
 	public float flowspeed;
@@ -17,7 +17,7 @@ public class RiverRefraction : MonoBehaviour
 	public void Start()
 	{
 		tex = new Texture2D(Screen.width,Screen.height,TextureFormat.RGB24,false);
-		matrice = new Vector2( 0, 0 );
+		offset = new Vector2( 0, 0 );
 		WaterCam = new GameObject("RefractCamera");
 		WaterCam.AddComponent<Camera>();
 		WaterCam.GetComponent<Camera>().enabled = true;
@@ -29,14 +29,14 @@ public class RiverRefraction : MonoBehaviour
 	}
 	public void Update()
 	{
-	    matrice.x+=(flowspeed/100);
-		matrice.y-=(flowspeed/100);
+	    offset.x+=(flowspeed/100);
+		offset.y-=(flowspeed/100);
 		
 		for (var i=0; i<renderers.Length; i++)
 		{
-					renderers[i].sharedMaterial.SetTextureOffset("_Normals", -matrice);
-					renderers[i].sharedMaterial.SetTextureOffset("_ReflectTex", matrice);
-					renderers[i].sharedMaterial.SetTextureOffset("_WaveMap", matrice);
+					renderers[i].sharedMaterial.SetTextureOffset("_Normals", -offset);
+					renderers[i].sharedMaterial.SetTextureOffset("_ReflectTex", offset);
+					renderers[i].sharedMaterial.SetTextureOffset("_WaveMap", offset);
 					if(refraction)
 					renderers[i].sharedMaterial.SetTexture("_RefractTex", tex);
 					else
