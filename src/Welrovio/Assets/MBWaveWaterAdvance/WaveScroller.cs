@@ -7,11 +7,10 @@ public class WaveScroller : MonoBehaviour {
 	}
 	 public void Update () {
 	var offs = GetComponent<Renderer> ().material.GetVector ("_WaveAndDistance");
-	var k = offs.w;
 	  
-        offs.x += Time.deltaTime * 0.1f * k * UnityEngine.Random.value;
+        offs.x += Time.deltaTime * 0.1f * offs.w * UnityEngine.Random.value;
 	   
-	offs.y -= Time.deltaTime * 0.1f * k * UnityEngine.Random.value;
-	  GetComponent<Renderer> ().material.SetVector ("_WaveAndDistance", new Vector4 (offs.x, offs.y, offs.z, offs.w));
+	offs.y -= Time.deltaTime * 0.1f * offs.w * UnityEngine.Random.value;
+	  GetComponent<Renderer> ().material.SetVector ("_WaveAndDistance", offs);
 	}
 }
